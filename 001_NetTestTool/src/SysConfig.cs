@@ -4,15 +4,21 @@ using Newtonsoft.Json;
 
 namespace NetTestTool
 {
+    /// <summary>
+    /// Root settings object; NeedTest picks which test runs, and only the matching Tcp or Ads
+    /// section is needed for that run.
+    /// </summary>
     public class ConfigInfo 
     {
         /// <summary>
         /// [开启]选择测试工具
+        /// 需要进行的配置:tcp/scp
         /// </summary>
         public string NeedTest { get; set; }
 
         /// <summary>
         /// [开启]Tcp可以选择测试的IP地址
+        /// tcp设备参数
         /// </summary>
         public TcpInfo Tcp { get; set; }
 
@@ -26,16 +32,19 @@ namespace NetTestTool
     {
         /// <summary>
         /// [开启]可以选择测试的Ip列表
+        /// Addresses checked each cycle using CycleTime and TimeOut below.
         /// </summary>
         public IList<string> IpPool { get; set; }
 
         /// <summary>
         /// [开启]Tcp Cycle Time
+        /// 循环周期时间/单位毫秒
         /// </summary>
         public int CycleTime { get; set; }
 
         /// <summary>
         /// [开启]Tcp TimeOut
+        /// 读/写/连接超时时间/单位毫秒
         /// </summary>
         public int TimeOut { get; set; }
     }
@@ -59,6 +68,7 @@ namespace NetTestTool
 
         /// <summary>
         /// [开启]readOnly name list
+        /// Read and write lists are per device, so each PLC is checked with its own variables.
         /// </summary>
         public IList<string> readPool { get; set; }
 
@@ -72,31 +82,38 @@ namespace NetTestTool
     {
         /// <summary>
         /// [开启]可以选择测试的Device
+        /// Each device carries its own NetId and port, while timing settings below apply to every
+        /// device in the pool.
         /// </summary>
         public IList<AdsDeviceInfo> DevicePool { get; set; }
 
         /// <summary>
         /// [开启]Ads Cycle Time
+        /// 读写循环周期时间/单位毫秒
         /// </summary>
         public int CycleTime { get; set; }
 
         /// <summary>
         /// [开启]Ads TimeOut
+        /// PLC与PLC/PLC与PC/PLC与HMI/读/写/连接-超时时间/单位毫秒
         /// </summary>
         public int TimeOut { get; set; }
 
         /// <summary>
         /// [开启]Ads Delay Between RW
+        /// 两次读写之间的时间间隔/单位毫秒
         /// </summary>
         public int DelayBetweenRW { get; set; }
 
         /// <summary>
         /// [开启]Ads Slow Log Duration
+        /// 记录读写用时/单位微秒
         /// </summary>
         public int SlowRecord { get; set; }
 
         /// <summary>
         /// [开启]Ads curvePoints max
+        /// 单次记录最大曲线点数
         /// </summary>
         public int CurveMaxPoints { get; set; }
     }
